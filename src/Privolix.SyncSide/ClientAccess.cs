@@ -25,6 +25,7 @@ namespace Privolix.SyncSide
     {
         internal SFTPDataAccess DataAccess { get; }
         private bool _isRunning;
+        private readonly System.Threading.Timer _uploadTimer;
         private AppSettings Settings => Common.Settings;
         private string ClientCode => Settings.ClientCode;
         private string InboxLocation => Common.InboxLocation;
@@ -35,6 +36,8 @@ namespace Privolix.SyncSide
         public ClientAccess()
         {
             DataAccess = new SFTPDataAccess(Settings);
+            var uploadInterval = TimeSpan.FromMinutes(Settings.UploadTimerInMinutes);
+            _uploadTimer = new System.Threading.Timer(SendToFTP, null, uploadInterval, uploadInterval);
         }
 
         public bool TestOrderContainsPatient => false;
@@ -246,6 +249,7 @@ namespace Privolix.SyncSide
                 while (true)
                 {
                     var outboundFiles = Directory.GetFiles(Common.OutboxLocation, "*.Order");
+                    if (outboundFiles.Length == 0) break;
 
 
                     var failedFiles = new List<Dictionary<string, object>>();
