@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Threading;
+using CORE.Data;
 using CORE.Interfaces;
-using Newtonsoft.Json;
 using PnP.SyncSide;
 using Privolix.SyncSide;
 
@@ -19,7 +19,7 @@ switch (args.Length > 0 ? args[0] : "")
         Console.WriteLine($"IsGood: {status.IsGood}\nMessage: {status.Message}");
         break;
     case "submit" when args.Length > 1:
-        var order = JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(args[1]));
+        var order = JSON.LoadFromFile<Dictionary<string, object>>(args[1]);
         var response = client.SubmitNewOrder(order, order);
         Console.WriteLine($"IsGood: {response.IsGood}\nMessage: {response.Message}");
         break;

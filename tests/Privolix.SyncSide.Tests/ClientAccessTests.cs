@@ -5,8 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using CORE.Data;
 using CORE.Interfaces;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Privolix.SyncSide;
 using Renci.SshNet;
@@ -45,7 +45,7 @@ namespace Privolix.SyncSide.Tests
 
         private static Dictionary<string, object> Order(string key)
         {
-            var order = JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText("order.json"));
+            var order = JSON.LoadFromFile<Dictionary<string, object>>("order.json");
             order["Key"] = key;
             return order;
         }
