@@ -257,13 +257,14 @@ namespace Privolix.SyncSide
 
                     foreach (var orderFile in outboundFiles)
                     {
-                        var info = JSON.LoadFromFile<Dictionary<string, object>>(orderFile);
-
-                        var keyValue = info["key"].ToString();
-
-                        string fileName = CreateSendingFileName(keyValue);
+                        string fileName = null;
                         try
                         {
+                            var info = JSON.LoadFromFile<Dictionary<string, object>>(orderFile);
+
+                            var keyValue = info["key"].ToString();
+
+                            fileName = CreateSendingFileName(keyValue);
                             StripNotNeeded(info);
                             JSON.DumpToFile(fileName, info);
 
@@ -281,8 +282,7 @@ namespace Privolix.SyncSide
                             var status = IsOnline();
                             if (!status.IsGood)
                             {
-                                File.Delete(orderFile);
-                                File.Delete(fileName);
+                                if (fileName != null) File.Delete(fileName);
                                 throw new Exception(
                                     $"FTP Offline with the following:\n\tError: {status.Message}\n\tStack:CientAccess.SendToFtp\n{e}");
                             }
@@ -304,7 +304,6 @@ namespace Privolix.SyncSide
             catch (Exception e)
             {
                 Common.Logger.LogError(e);
-                throw;
             }
             finally
             { _isRunning = false; }
