@@ -18,6 +18,7 @@ namespace Privolix.SyncSide
         private SftpClient Connect()
         {
             var client = new SftpClient(_settings.Address, int.Parse(_settings.Port), _settings.User, _settings.Pass);
+            client.HostKeyReceived += (sender, e) => e.CanTrust = e.FingerPrintSHA256 == _settings.HostKeyFingerprint;
             client.Connect();
             return client;
         }
