@@ -18,7 +18,7 @@ namespace Privolix.SyncSide.Tests
     public class ClientAccessTests : IDisposable
     {
         private readonly AppSettings _settings = Common.Settings;
-        private readonly string _outbox = Common.Settings.Outbox, _port = Common.Settings.Port;
+        private readonly string _outbox = Common.Settings.Outbox, _port = Common.Settings.Port, _hostKey = Common.Settings.HostKeyFingerprint;
         private readonly RecordingLogger _logger = new RecordingLogger();
         private readonly SftpClient _server;
         private readonly UploadingClientAccess _client;
@@ -37,6 +37,7 @@ namespace Privolix.SyncSide.Tests
         {
             _settings.Outbox = _outbox;
             _settings.Port = _port;
+            _settings.HostKeyFingerprint = _hostKey;
             _server.Dispose();
             Directory.Delete(_settings.TempLocation, true);
         }
@@ -145,7 +146,7 @@ namespace Privolix.SyncSide.Tests
         }
 
         [Fact]
-        public void IsOnline_GoodWithTheServerAndNotGoodOnAClosedPort()
+        public void IsOnline_GoodWithTheServerAndNotGoodOnAClosedPortOrAnotherHostKey()
         {
             Assert.True(_client.IsOnline().IsGood);
 
@@ -154,6 +155,10 @@ namespace Privolix.SyncSide.Tests
 
             Assert.False(status.IsGood);
             Assert.False(string.IsNullOrEmpty(status.Message));
+
+            _settings.Port = _port;
+            _settings.HostKeyFingerprint = "another server's key";
+            Assert.False(new ClientAccess().IsOnline().IsGood);
         }
 
         [Fact]
@@ -199,12 +204,28 @@ namespace Privolix.SyncSide.Tests
             var pendingKey = NewKey();
             QueueOrder(pendingKey, ".Pending");
             var bad = QueueOrder(NewKey(), ".Order", withLimsId: false);
+            var unreadable = Path.Combine(Common.OutboxLocation, "unreadable.Order");
+            File.WriteAllText(unreadable, "not json");
 
             Assert.True(_client.Upload(), "SendToFTP did not return");
 
             TakeUpload(pendingKey);
-            Assert.Equal(new[] { Path.ChangeExtension(bad, ".ERROR") }, Directory.GetFiles(Common.OutboxLocation));
+            Assert.Equal(new[] { Path.ChangeExtension(bad, ".ERROR"), Path.ChangeExtension(unreadable, ".ERROR") }.OrderBy(f => f),
+                         Directory.GetFiles(Common.OutboxLocation).OrderBy(f => f));
             Assert.Contains(_logger.Errors, e => e.Contains(Path.GetFileName(bad)));
+        }
+
+        [Fact]
+        public void SendToFTP_ServerLostMidBatchKeepsTheOrderAndReturns()
+        {
+            QueueOrder(NewKey(), ".Order", withLimsId: false);
+            string kept = null;
+            _logger.OnError = () => { _settings.Port = "1"; kept ??= QueueOrder(NewKey(), ".Order"); }; // the server goes away after the first file
+
+            Assert.True(_client.Upload(), "SendToFTP did not return");
+
+            Assert.True(File.Exists(kept));
+            Assert.Contains(_logger.Errors, e => e.Contains("FTP Offline"));
         }
 
         private class UploadingClientAccess : ClientAccess
@@ -215,8 +236,13 @@ namespace Privolix.SyncSide.Tests
         private class RecordingLogger : ILogger
         {
             public List<string> Errors { get; } = new List<string>();
+            public Action OnError { get; set; }
 
-            public void LogError(string message) => Errors.Add(message);
+            public void LogError(string message)
+            {
+                Errors.Add(message);
+                OnError?.Invoke();
+            }
 
             public void LogError(Exception exception) => Errors.Add(exception.ToString());
         }
