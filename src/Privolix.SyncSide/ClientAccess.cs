@@ -76,10 +76,10 @@ namespace Privolix.SyncSide
 
             foreach (var file in inboxfiles)
             {
-                string fileName1 = Path.GetFileName(file);
+                string fileName = Path.GetFileName(file);
                 try
                 {
-                    var newName = RenameFileFromClient(fileName1);
+                    var newName = RenameFileFromClient(fileName);
 
                     if (string.IsNullOrEmpty(newName))
                     {
@@ -103,7 +103,7 @@ namespace Privolix.SyncSide
                     File.Move(file, newFileName);
                     Logger.LogError("There was an error with retrieving files from the FTP:" +
                                     "\nError: " + ex.Message +
-                                    "\nFile: " + fileName1 +
+                                    "\nFile: " + fileName +
                                     "\nStack: ClientAccess.GetUpdatesFor");
                 }
             }
@@ -293,10 +293,10 @@ namespace Privolix.SyncSide
                                 "\nSTACK: " + e.StackTrace
                             );
 
-                            var difFileName = Path.ChangeExtension(orderFile, ".ERROR");
-                            if (File.Exists(difFileName))
-                                File.Delete(difFileName);
-                            File.Move(orderFile, difFileName);
+                            var errorFileName = Path.ChangeExtension(orderFile, ".ERROR");
+                            if (File.Exists(errorFileName))
+                                File.Delete(errorFileName);
+                            File.Move(orderFile, errorFileName);
                         }
                     }
                 }
@@ -330,11 +330,11 @@ namespace Privolix.SyncSide
             {
                 try
                 {
-                    var keepAlive = Path.ChangeExtension(pendingFile, ".Order");
-                    if (File.Exists(keepAlive)) // checking for re-uploads
+                    var orderFile = Path.ChangeExtension(pendingFile, ".Order");
+                    if (File.Exists(orderFile)) // checking for re-uploads
                         File.Delete(pendingFile);
                     else
-                        File.Move(pendingFile, keepAlive);
+                        File.Move(pendingFile, orderFile);
                 }
                 catch { }
             }
@@ -731,8 +731,8 @@ namespace Privolix.SyncSide
             try
             {
                 var model = ConvertToPrivolixOrder(slimOrder);
-                var jsonData = ConvertToXML_UTF8(model);
-                File.WriteAllText(orderFile, jsonData);
+                var xmlData = ConvertToXML_UTF8(model);
+                File.WriteAllText(orderFile, xmlData);
 
                 if (Environment.MachineName.Equals("devhost.example", StringComparison.InvariantCultureIgnoreCase))
                 {
