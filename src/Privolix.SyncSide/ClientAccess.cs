@@ -589,10 +589,8 @@ namespace Privolix.SyncSide
 
             /////////////////////Questions
 
-            var questions = new List<question>();
-            questions = ConvertQuestionsToList(info["epiQuestions"]);
+            var questions = ConvertQuestionsToList(info["epiQuestions"]);
 
-            order.eorder_body.epi_question = Array.Empty<question>();
             order.eorder_body.epi_question = questions.ToArray();
 
 
